@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public class Diemm : MonoBehaviour {
+	public static int score;
+	private Text tet;
+	// Use this for initialization
+	void Start () {
+		tet = GetComponent<Text>();
+	}
+
+	// Update is called once per frame
+	void Update () {
+		tet.text = string.Empty + score;
+		if (PlayerPrefs.HasKey ("High")) {
+
+			// The saved best only ever rises, and writing every frame keeps it current mid-run.
+			if (PlayerPrefs.GetInt ("High") <= score ) {
+				PlayerPrefs.SetInt ("High", score);
+			}
+		}
+		else PlayerPrefs.SetInt("High",score);
+
+	}
+
+}
