@@ -2,7 +2,7 @@ using UnityEngine;
 using GooglePlayGames;
 
 public class LeaderboardManager : MonoBehaviour {
-	string leaderboard = "YOUR_LEADERBOARD_ID";
+	string leaderboard = LeaderboardIds.leaderboard_score;
 	// Use this for initialization
 	void Start () {
 		PlayGamesPlatform.Activate();
