@@ -27,6 +27,7 @@ public class Host {
 
 	void Load (string name) {
 		scene.Clear ();
+		started.Clear ();
 		Add (typeof (thoatt));
 		if (name == "menu") {
 			Add (typeof (Text), typeof (higiScore));
