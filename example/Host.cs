@@ -28,17 +28,17 @@ public class Host {
 	void Load (string name) {
 		scene.Clear ();
 		started.Clear ();
-		Add (typeof (thoatt));
+		Add (typeof (Exit));
 		if (name == "menu") {
-			Add (typeof (Text), typeof (higiScore));
+			Add (typeof (Text), typeof (BestScore));
 			Add (typeof (LeaderboardManager));
 			return;
 		}
-		var bong = Add (typeof (Rigidbody2D), typeof (Bong)).GetComponent<Bong> ();
-		bong.SceneName = "thu";
-		bong.gameOverPanel = Add (typeof (Text), typeof (higiScore));
-		bong.gameOverPanel.SetActive (false);
-		Add (typeof (Text), typeof (Diemm));
+		var ball = Add (typeof (Rigidbody2D), typeof (Ball)).GetComponent<Ball> ();
+		ball.SceneName = "thu";
+		ball.gameOverPanel = Add (typeof (Text), typeof (BestScore));
+		ball.gameOverPanel.SetActive (false);
+		Add (typeof (Text), typeof (Score));
 		Add (typeof (AdManager));
 		for (int side = -1; side < 2; side += 2) Add (typeof (ScreenEdgePlacer)).GetComponent<ScreenEdgePlacer> ().ScreenFraction = side;
 		scene.Add (ground);

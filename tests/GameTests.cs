@@ -33,10 +33,10 @@ public class GameTests {
 	[Fact]
 	public void BounceGrowsWithTheScore () {
 		Run (Play, "");
-		Diemm.score = 10;
+		Score.score = 10;
 		Assert.Contains ("y = 15 } gravity 3", Run (Tap));
 		Assert.Contains ("y = 17 } gravity 4", Run (Tap));
-		Diemm.score = 20;
+		Score.score = 20;
 		Assert.Contains ("y = 19 } gravity 5", Run (Tap));
 	}
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class higiScore : MonoBehaviour {
+public class BestScore : MonoBehaviour {
 	public int HighScore;
 	private Text tet;
 	// Use this for initialization

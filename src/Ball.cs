@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public class Bong : MonoBehaviour {
+public class Ball : MonoBehaviour {
 	Vector3 target;
 	public float TargetOffsetX, TargetOffsetY, Distan;
 	private Rigidbody2D mybody;
@@ -12,7 +12,7 @@ public class Bong : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		mybody = GetComponent<Rigidbody2D>();
-		Diemm.score = 0;
+		Score.score = 0;
 	}
 	void Update () {
 
@@ -29,10 +29,10 @@ public class Bong : MonoBehaviour {
 			Distan = Mathf.Abs((TargetOffsetX*TargetOffsetX)+(TargetOffsetY*TargetOffsetY));
 			if (Distan < 0.96f) {
 				// Scores 0 to 10, 11 to 19, and 20 up each give stronger gravity and bounce.
-				if (Diemm.score <= 10) {
+				if (Score.score <= 10) {
 					mybody.gravityScale = 3;
 					speedY = 15;
-				} else if (Diemm.score > 10 && Diemm.score < 20) {
+				} else if (Score.score > 10 && Score.score < 20) {
 					mybody.gravityScale = 4;
 					speedY = 17;
 				} else {
@@ -42,7 +42,7 @@ public class Bong : MonoBehaviour {
 				// Only a new touch bounces and scores; a held finger does neither.
 				if (touch.phase == TouchPhase.Began) {
 					mybody.velocity = new Vector2 ( speedX, speedY);
-					Diemm.score++;
+					Score.score++;
 				}
 			}
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public class thoatt : MonoBehaviour {
+public class Exit : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {

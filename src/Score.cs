@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
-public class Diemm : MonoBehaviour {
+public class Score : MonoBehaviour {
 	public static int score;
 	private Text tet;
 	// Use this for initialization
