@@ -4,15 +4,15 @@ using UnityEngine.SceneManagement;
 
 public class Score : MonoBehaviour {
 	public static int score;
-	private Text tet;
+	private Text text;
 	// Use this for initialization
 	void Start () {
-		tet = GetComponent<Text>();
+		text = GetComponent<Text>();
 	}
 
 	// Update is called once per frame
 	void Update () {
-		tet.text = string.Empty + score;
+		text.text = "" + score;
 		if (PlayerPrefs.HasKey ("High")) {
 
 			// The saved best only ever rises, and writing every frame keeps it current mid-run.
