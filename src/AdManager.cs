@@ -3,7 +3,7 @@ using GoogleMobileAds.Api;
 
 
 public class AdManager : MonoBehaviour {
-	static GoogleMobileAds.Api.InterstitialAd inte;
+	static InterstitialAd interstitial;
 	public static int RandomRoll;
 	public int SavedRoll;
 	// Use this for initialization
@@ -14,16 +14,16 @@ public class AdManager : MonoBehaviour {
 	}
 	void RequestAD(){
 		string adUnitID = "YOUR_AD_UNIT_ID";
-		inte = new GoogleMobileAds.Api.InterstitialAd (adUnitID);
+		interstitial = new InterstitialAd (adUnitID);
 		AdRequest request = new AdRequest.Builder ().Build ();
-		inte.LoadAd (request);
+		interstitial.LoadAd (request);
 	}
 	/// <summary>
 	/// Shows only when an ad has loaded and the roll from Start, 0 to 4, equals 1.
 	/// </summary>
 	public static void Show (){
-		if (inte.IsLoaded () && RandomRoll == 1 )  {
-			inte.Show ();
+		if (interstitial.IsLoaded () && RandomRoll == 1 )  {
+			interstitial.Show ();
 		} 
 	}
 }
